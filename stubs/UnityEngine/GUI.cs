@@ -38,7 +38,8 @@ namespace UnityEngine {
 
 		public override string ToString () {
 			string Line = Kind + " \"" + Text.Replace ("\n", "\\n") + "\" " + Style;
-			return Line + (Texture == null ? "" : " [" + Texture + "]") + " " + Rect;
+			bool Seen = Rect.x < Clip.x + Clip.width && Clip.x < Rect.x + Rect.width && Rect.y < Clip.y + Clip.height && Clip.y < Rect.y + Rect.height;
+			return Line + (Texture == null ? "" : " [" + Texture + "]") + " " + Rect + (Seen ? "" : " (out of view)");
 		}
 	}
 

@@ -165,11 +165,14 @@ namespace UnityEngine {
 		internal bool Started;
 		internal Dictionary<string, Action> Calls = new Dictionary<string, Action> ();
 
-		// The script's own Start, Update, OnGUI or OnMouseDown, or null.
+		// The script's Start, Update, OnGUI or OnMouseDown (its own or its base class's), or null.
 		internal Action Call (string method) {
 			Action a;
 			if (!Calls.TryGetValue (method, out a)) {
-				MethodInfo m = GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+				MethodInfo m = null;
+				for (Type t = GetType (); m == null && t != typeof (Behaviour); t = t.BaseType) {
+					m = t.GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+				}
 				a = m == null ? null : (Action)Delegate.CreateDelegate (typeof (Action), this, m);
 				Calls [method] = a;
 			}

@@ -12,7 +12,7 @@ public class Explosion_Script : MonoBehaviour {
 	}
 	
 	void Update () {
-
+		Calculate_Explosion_Animation();
 	}
 	
 	void OnGUI () {
