@@ -152,6 +152,7 @@ public class Save_Load_Script : MonoBehaviour {
 						outputFile.Close();
 						Profile_Name = Profile_Names[0];
 					}
+					Load();
 				}
 			}
 			if (GUI.Button (new Rect (Screen.width / 2, Screen.height / 7 * 4, Screen.width / 2, Screen.height/7),loc.No,MM.GUI_Level)) {
