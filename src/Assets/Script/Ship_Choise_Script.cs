@@ -478,7 +478,7 @@ public class Ship_Choise_Script : MonoBehaviour {
 			}
 		} else if (Cells_Total == 6) {
 			if (Ships.Ship_Type[0] != 48 & Ships.Ship_Type[1] != 48 & Ships.Ship_Type[2] != 48 & Ships.Ship_Type[3] != 48
-			    & Ships.Ship_Type[4] != 34  & Ships.Ship_Type[5] != 48) {
+			    & Ships.Ship_Type[4] != 48  & Ships.Ship_Type[5] != 48) {
 				Start_Button = true;
 			}
 		} else if (Cells_Total == 7) {
