@@ -32,6 +32,69 @@ public class Game {
 		return Camera.main.GetComponent<T> ();
 	}
 
+	// Plays a battle as a player would, for at most that long, keeping that much energy: takes the energy;
+	// sends the rescue capsule of cell 0 while hostages are missing; and builds the last cell's ship in the
+	// row of each enemy that no ship of ours faces yet, on the leftmost free field (for the enemy's main
+	// ship, in reach of it, at x = 0).
+	public Game Fight (float Seconds, int Keep = 0) {
+		Main_GUI Main = Script<Main_GUI> ();
+		Level_Main Level = Script<Level_Main> ();
+		int Last = Script<Ship_Choise_Script> ().Cells_Total - 1;
+		for (float Time = 0; Time < Seconds && Script<Main_Menu> ().Fight_Active; Time += 0.5f) {
+			Do ("tap Energy(Clone)");
+			if (Main.Ship_Type [0] == 50 && Level.Hostages_Total < Level.Hostages_To_Get && !Array.Exists (GameObject.FindGameObjectsWithTag ("Ship"), s => s.GetComponent<Ship_parameters> ().Rescue_Ship)) {
+				Build (0, Array.FindIndex (Main.Button_Active, b => !b), Keep);
+			}
+			foreach (GameObject Enemy in GameObject.FindGameObjectsWithTag ("Enemy")) {
+				Vector3 At = Enemy.transform.position;
+				bool Boss = Enemy.GetComponent<Enemy_parameters> ().Boss;
+				int Row = Boss ? 2 : (int)(20 - At.y) / 10;
+				int Column = Boss ? 3 : Array.FindIndex (new int[7], c => !Main.Button_Active [c * 5 + Row]);
+				bool Faced = Array.Exists (GameObject.FindGameObjectsWithTag ("Ship"), s => (Boss || s.transform.position.y == At.y) && s.transform.position.x <= At.x && s.transform.position.x >= (Boss ? 0 : -3));
+				if (!Faced && Column >= 0) {
+					Build (Last, Column * 5 + Row, Keep);
+				}
+			}
+			Do ("wait 0.5");
+		}
+		return this;
+	}
+
+	// The ship of that cell, built on that field when the energy is there.
+	public void Build (int Cell, int Field, int Keep) {
+		Main_GUI Main = Script<Main_GUI> ();
+		if (Main.Energy - Keep >= Main.Ship [Main.Ship_Type [Cell]].GetComponent<Ship_parameters> ().Energy_To_Build && !Main.Button_Active [Field]) {
+			if (!Main.Ready_To_Build || Main.Ship_Want_To_Create != Main.Ship_Type [Cell]) {
+				Do ("click " + (Main.Button_To_Build [Cell].x + 10) + " " + (Main.Button_To_Build [Cell].y + 10));
+			}
+			Do ("tap Field " + Field);
+		}
+	}
+
+	// A saved profile at that level with that many alien points, the game started again on it: at the main menu.
+	public static Game At_Level (int Level, int Alien_Points = 0) {
+		Game Game = With_Profile ("Ace");
+		string File_Name = Game.Data + "\\Ace";
+		string[] Lines = File.ReadAllLines (File_Name);
+		Lines [0] = Level.ToString ();
+		Lines [88] = Alien_Points.ToString ();
+		File.WriteAllLines (File_Name, Lines);
+		Game.Printed += Player.Start (Game.Data);
+		return Game;
+	}
+
+	// From the level screen, through Suzie's lines, to the battle, with the newest ship in every free cell.
+	public Game Start_Battle () {
+		Do ("click PREPAIRE TO BATTLE");
+		while (Script<Dialog_Window> ().Dialog_Bool) {
+			Do ("click Dialog_Text");
+		}
+		while (!Engine.Controls.Exists (c => c.Text == "START")) {
+			Do ("click GUI_Ship_To_Choose[" + (Script<Ship_Choise_Script> ().Ships_Total - 1) + "]");
+		}
+		return Do ("click START");
+	}
+
 	// A new profile of that name, at the main menu.
 	public static Game With_Profile (string Name) {
 		return new Game ().Do ("click ENGLISH", "click GUI_Profile_Ram", "type " + Name, "click CREATE PROFILE");
