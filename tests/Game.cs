@@ -28,6 +28,14 @@ public class Game {
 		return Player.Command ("show").Split ("-- scene") [0];
 	}
 
+	public bool Shows (string Text) {
+		return Screen_Text ().Contains (Text);
+	}
+
+	public string Saved (string Name) {
+		return File.ReadAllText (Data + "\\" + Name);
+	}
+
 	public T Script<T> () {
 		return Camera.main.GetComponent<T> ();
 	}
