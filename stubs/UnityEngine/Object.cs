@@ -11,6 +11,11 @@ namespace UnityEngine {
 		public string name;
 		internal bool Destroyed;
 
+		// A component is gone with its object.
+		internal virtual bool Gone {
+			get { return Destroyed; }
+		}
+
 		public static Object Instantiate (Object original) {
 			return ((GameObject)original).Clone (null);
 		}
@@ -24,8 +29,8 @@ namespace UnityEngine {
 
 		// A destroyed object compares equal to null, as in Unity.
 		public static bool operator == (Object a, Object b) {
-			bool a_Null = (object)a == null || a.Destroyed;
-			bool b_Null = (object)b == null || b.Destroyed;
+			bool a_Null = (object)a == null || a.Gone;
+			bool b_Null = (object)b == null || b.Gone;
 			if (a_Null || b_Null) {
 				return a_Null == b_Null;
 			}
@@ -122,6 +127,10 @@ namespace UnityEngine {
 
 	public class Component : Object {
 		public GameObject gameObject;
+
+		internal override bool Gone {
+			get { return gameObject.Destroyed; }
+		}
 
 		public Transform transform {
 			get { return gameObject.transform; }
