@@ -103,6 +103,35 @@ public class Game {
 		return Do ("click START");
 	}
 
+	// A battle of that level, begun, with no more waves: for the rules of its ships and shots.
+	public static Game Quiet_Battle (int Level) {
+		Game Game = At_Level (Level).Do ("click FLY TO DISTANT STARS").Start_Battle ();
+		Game.Script<Level_Main> ().Level_Begin = false;
+		return Game;
+	}
+
+	// An enemy of that type standing on that field, as Level_Main.Create_Enemys_Ship puts it there.
+	public Enemy_parameters Enemy (int Type, int Field) {
+		Level_Main Level = Script<Level_Main> ();
+		GameObject Ship = UnityEngine.Object.Instantiate (Level.Enemy [Type]) as GameObject;
+		Ship.transform.position = Script<Main_GUI> ().Buttons_Active [Field].transform.position;
+		Enemy_parameters Enemy = Ship.GetComponent<Enemy_parameters> ();
+		Enemy.Ship_Start_Position = Ship.transform.position;
+		Enemy.Field = Field;
+		Level.Button_Active [Field] = true;
+		return Enemy;
+	}
+
+	// A ship of that type built on that field through its cell and Press_Button, with the energy for it; it flies there.
+	public Ship_parameters Ship (int Type, int Field) {
+		Main_GUI Main = Script<Main_GUI> ();
+		Main.Ship_Type [0] = Type;
+		Main.Energy = 100;
+		Main.Ship_Want_To_Create = -1;
+		Do ("wait 0", "click 550 650", "tap Field " + Field, "wait 6");
+		return Array.Find (GameObject.FindGameObjectsWithTag ("Ship"), s => s.GetComponent<Ship_parameters> ().Field == Field && !s.GetComponent<Ship_parameters> ().Boss).GetComponent<Ship_parameters> ();
+	}
+
 	// A new profile of that name, at the main menu.
 	public static Game With_Profile (string Name) {
 		return new Game ().Do ("click ENGLISH", "click GUI_Profile_Ram", "type " + Name, "click CREATE PROFILE");
