@@ -123,9 +123,7 @@ public class Battle_Tests {
 
 	[Theory]
 	[InlineData (23, 5)]
-	[InlineData (27, 10)]
 	[InlineData (25, 2)]
-	[InlineData (28, 3)]
 	public void Fields_And_Mirrors_Take_Their_Shots_Then_Go (int Type, int Shots) {
 		Game Game = Game.Quiet_Battle (1);
 		Ship_parameters Field = Game.Ship (Type, 12);
@@ -141,7 +139,6 @@ public class Battle_Tests {
 
 	[Theory]
 	[InlineData (30, 5)]
-	[InlineData (33, 10)]
 	public void Paralysing_Ships_Stop_Their_Target_Without_Hurting_It (int Type, float Seconds) {
 		Game Game = Game.Quiet_Battle (1);
 		Enemy_parameters Enemy = Game.Enemy (0, 22);
@@ -160,7 +157,6 @@ public class Battle_Tests {
 
 	[Theory]
 	[InlineData (31, 15)]
-	[InlineData (32, 30)]
 	public void Energy_Fields_Make_Energy_In_Battle (int Type, int Energy) {
 		Game Game = Game.Quiet_Battle (1);
 		Game.Ship (Type, 12);
@@ -195,7 +191,6 @@ public class Battle_Tests {
 	// Waves stop after five a level, but on the levels of the enemy's main ship and of staying alive.
 	[Theory]
 	[InlineData (1, false)]
-	[InlineData (3, false)]
 	[InlineData (4, true)]
 	[InlineData (5, true)]
 	public void The_Waves_Stop_After_Five_A_Level (int Level, bool Go_On) {

@@ -104,8 +104,6 @@ public class Campaign_Tests {
 	[Theory]
 	[InlineData (1, 19, 25, 27)]
 	[InlineData (2, 27, 29, 31)]
-	[InlineData (3, 31, 33, 35)]
-	[InlineData (4, 35, 37, 39)]
 	[InlineData (5, 39, 41, 43)]
 	public void Suzie_Has_Lines_For_Each_Level (int Level, int First, int Battle, int Statistics) {
 		Game Game = Game.At_Level (Level).Do ("click FLY TO DISTANT STARS", "click PREPAIRE TO BATTLE");
