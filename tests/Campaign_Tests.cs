@@ -152,25 +152,13 @@ public class Campaign_Tests {
 
 	[Fact]
 	public void Victory_Clears_The_Battle_Resets_The_Level_And_Saves () {
-		Game Game = Game.At_Level (2).Do ("click FLY TO DISTANT STARS").Start_Battle ().Do ("wait 12");
-		Level_Main Level = Game.Script<Level_Main> ();
-		Main_GUI Main = Game.Script<Main_GUI> ();
-		Level.Enemies_Killed = 11;
-		Main.Energy = 20;
-		Main.Button_Active [7] = true;
-		Level.Button_Active [9] = true;
-		Game.Do ("wait 7.5");
-		Assert.False (Level.Victory_Bool);
-		Assert.Equal (3, Level.Level_Count);
-		Assert.Equal (new object[] { 0, 0, 0, 0, 0, 0f }, new object[] { Level.step, Level.Enemies_Killed, Level.main_ship, Level.boss, Level.Hostages_Total, Level.Time_Alive });
-		Assert.DoesNotContain (true, Main.Button_Active);
-		Assert.DoesNotContain (true, Level.Button_Active);
-		Assert.Equal (new int[] { 48, 48, 48, 48, 48, 48, 48, 48 }, Main.Ship_Type);
-		Assert.Equal (5, Main.Energy);
+		Game Game = Game.Ended_Battle (20, 0);
+		Assert.False (Game.Script<Level_Main> ().Victory_Bool);
+		Assert.Equal (3, Game.Script<Level_Main> ().Level_Count);
+		Game.Assert_Level_Reset ();
 		Assert.Equal (1, Game.Script<Upgrade_window> ().Alien_Points);
 		Assert.Equal (11, Game.Script<Dialog_Window> ().Enemies_Killed);
+		Assert.True (Game.Script<Dialog_Window> ().Dialog_Bool);
 		Assert.StartsWith ("3\n", Game.Saved ("Ace"));
-		Assert.Empty (GameObject.FindGameObjectsWithTag ("Ammo_Enemy"));
-		Assert.Empty (GameObject.FindGameObjectsWithTag ("Energy"));
 	}
 }

@@ -23,26 +23,13 @@ public class Defeat_Pause_Tests {
 
 	[Fact]
 	public void Defeat_Resets_The_Level_Without_Raising_It_And_Saves () {
-		Game Game = Game.At_Level (2, 3).Do ("click FLY TO DISTANT STARS").Start_Battle ().Do ("wait 12");
-		Level_Main Level = Game.Script<Level_Main> ();
-		Main_GUI Main = Game.Script<Main_GUI> ();
-		Main.Energy = 15;
-		Level.Enemies_Killed = 11;
-		Main.Button_Active [7] = true;
-		Level.Button_Active [9] = true;
-		Game.Do ("wait 7.5");
-		Assert.False (Level.Defeat_Bool);
-		Assert.True (Game.Script<Main_Menu> ().Space_Active);
-		Assert.False (Game.Script<Dialog_Window> ().Dialog_Bool);
-		Assert.Equal (2, Level.Level_Count);
+		Game Game = Game.Ended_Battle (15, 3);
+		Assert.False (Game.Script<Level_Main> ().Defeat_Bool);
+		Assert.Equal (2, Game.Script<Level_Main> ().Level_Count);
+		Game.Assert_Level_Reset ();
 		Assert.Equal (3, Game.Script<Upgrade_window> ().Alien_Points);
-		Assert.Equal (new object[] { 0, 0, 0, 0, 0, 0f }, new object[] { Level.step, Level.Enemies_Killed, Level.main_ship, Level.boss, Level.Hostages_Total, Level.Time_Alive });
-		Assert.DoesNotContain (true, Main.Button_Active);
-		Assert.DoesNotContain (true, Level.Button_Active);
-		Assert.Equal (new int[] { 48, 48, 48, 48, 48, 48, 48, 48 }, Main.Ship_Type);
-		Assert.Equal (5, Main.Energy);
-		Assert.Empty (GameObject.FindGameObjectsWithTag ("Ship"));
-		Assert.Empty (GameObject.FindGameObjectsWithTag ("Enemy"));
+		Assert.False (Game.Script<Dialog_Window> ().Dialog_Bool);
+		Assert.True (Game.Script<Main_Menu> ().Space_Active);
 		Assert.StartsWith ("2\n", Game.Saved ("Ace"));
 	}
 

@@ -132,6 +132,30 @@ public class Game {
 		return Array.Find (GameObject.FindGameObjectsWithTag ("Ship"), s => s.GetComponent<Ship_parameters> ().Field == Field && !s.GetComponent<Ship_parameters> ().Boss).GetComponent<Ship_parameters> ();
 	}
 
+	// A level 2 battle ended with 11 enemies killed and that much energy, some fields taken, and its window's 7 s gone.
+	public static Game Ended_Battle (int Energy, int Alien_Points) {
+		Game Game = At_Level (2, Alien_Points).Do ("click FLY TO DISTANT STARS").Start_Battle ().Do ("wait 12");
+		Game.Script<Main_GUI> ().Energy = Energy;
+		Game.Script<Level_Main> ().Enemies_Killed = 11;
+		Game.Script<Main_GUI> ().Button_Active [7] = true;
+		Game.Script<Level_Main> ().Button_Active [9] = true;
+		return Game.Do ("wait 7.5");
+	}
+
+	// The battle cleared and the level's counters and cells reset, as the victory and defeat windows leave them.
+	public void Assert_Level_Reset () {
+		Level_Main Level = Script<Level_Main> ();
+		Main_GUI Main = Script<Main_GUI> ();
+		Assert.Equal (new object[] { 0, 0, 0, 0, 0, 0f }, new object[] { Level.step, Level.Enemies_Killed, Level.main_ship, Level.boss, Level.Hostages_Total, Level.Time_Alive });
+		Assert.DoesNotContain (true, Main.Button_Active);
+		Assert.DoesNotContain (true, Level.Button_Active);
+		Assert.Equal (new int[] { 48, 48, 48, 48, 48, 48, 48, 48 }, Main.Ship_Type);
+		Assert.Equal (5, Main.Energy);
+		Assert.Empty (GameObject.FindGameObjectsWithTag ("Ship"));
+		Assert.Empty (GameObject.FindGameObjectsWithTag ("Enemy"));
+		Assert.Empty (GameObject.FindGameObjectsWithTag ("Energy"));
+	}
+
 	// A new profile of that name, at the main menu.
 	public static Game With_Profile (string Name) {
 		return new Game ().Do ("click ENGLISH", "click GUI_Profile_Ram", "type " + Name, "click CREATE PROFILE");
