@@ -86,10 +86,8 @@ public static class Player {
 				Engine.Frame ();
 				return "nothing to click: " + Text + "\n";
 			}
-			float Left = Math.Max (Found.Rect.x, Found.Clip.x), Top = Math.Max (Found.Rect.y, Found.Clip.y);
-			float Right = Math.Min (Found.Rect.x + Found.Rect.width, Found.Clip.x + Found.Clip.width);
-			float Bottom = Math.Min (Found.Rect.y + Found.Rect.height, Found.Clip.y + Found.Clip.height);
-			Point = new float[] { (float)Math.Floor ((Left + Right) / 2), (float)Math.Floor ((Top + Bottom) / 2) };
+			Rect Seen = GUI_Control.Overlap (Found.Rect, Found.Clip);
+			Point = new float[] { (float)Math.Floor (Seen.x + Seen.width / 2), (float)Math.Floor (Seen.y + Seen.height / 2) };
 		}
 		return Engine.Click (Point [0], Point [1]) ? "" : "nothing to click at " + Point [0] + " " + Point [1] + "\n";
 	}

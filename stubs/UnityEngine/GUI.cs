@@ -36,10 +36,16 @@ namespace UnityEngine {
 			return Kind == other.Kind && Style == other.Style && (by_Rect ? Rect.ToString () == other.Rect.ToString () : Order == other.Order);
 		}
 
+		// The part of a rect that lies in another (empty when none does).
+		public static Rect Overlap (Rect a, Rect b) {
+			float Left = Math.Max (a.x, b.x), Top = Math.Max (a.y, b.y);
+			return new Rect (Left, Top, Math.Max (0, Math.Min (a.x + a.width, b.x + b.width) - Left), Math.Max (0, Math.Min (a.y + a.height, b.y + b.height) - Top));
+		}
+
 		public override string ToString () {
 			string Line = Kind + " \"" + Text.Replace ("\n", "\\n") + "\" " + Style;
-			bool Seen = Rect.x < Clip.x + Clip.width && Clip.x < Rect.x + Rect.width && Rect.y < Clip.y + Clip.height && Clip.y < Rect.y + Rect.height;
-			return Line + (Texture == null ? "" : " [" + Texture + "]") + " " + Rect + (Seen ? "" : " (out of view)");
+			Rect Seen = Overlap (Rect, Clip);
+			return Line + (Texture == null ? "" : " [" + Texture + "]") + " " + Rect + (Seen.width > 0 && Seen.height > 0 ? "" : " (out of view)");
 		}
 	}
 
@@ -168,8 +174,7 @@ namespace UnityEngine {
 		static void Begin_View (Rect view, Vector2 scroll) {
 			Views.Push (new object[] { Offset, Clip });
 			Offset = new Vector2 (view.x - scroll.x, view.y - scroll.y);
-			float Left = Math.Max (Clip.x, view.x), Top = Math.Max (Clip.y, view.y);
-			Clip = new Rect (Left, Top, Math.Max (0, Math.Min (Clip.x + Clip.width, view.x + view.width) - Left), Math.Max (0, Math.Min (Clip.y + Clip.height, view.y + view.height) - Top));
+			Clip = GUI_Control.Overlap (Clip, view);
 		}
 
 		public static void EndScrollView () {
