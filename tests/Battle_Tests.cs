@@ -94,6 +94,8 @@ public class Battle_Tests {
 		Assert.Equal (1, Game.Script<Level_Main> ().Enemies_Killed);
 		Assert.Contains ("Explosion(Clone) Explosion (1, -10, -2)", Player.Command ("show"));
 		Assert.Contains ("Energy(Clone) Energy (1, -10, -3)", Player.Command ("show"));
+		Game.Do ("wait 0.5");
+		Assert.Empty (GameObject.FindGameObjectsWithTag ("Explosion"));
 	}
 
 	[Fact]
