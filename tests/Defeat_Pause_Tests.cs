@@ -58,6 +58,15 @@ public class Defeat_Pause_Tests {
 		Assert.DoesNotContain ("RESUME", Game.Screen_Text ());
 	}
 
+	// Jupiter's goal is its enemy's main ship, which only comes with the battle: the first wave waits its pause.
+	[Fact]
+	public void A_Restarted_Battle_Begins_Anew () {
+		Game Game = Game.At_Level (4).Do ("click FLY TO DISTANT STARS").Start_Battle ().Do ("wait 16", "key Escape", "click RESTART LEVEL", "click GUI_Ship_To_Choose[0]", "click START");
+		Assert.False (Game.Script<Level_Main> ().Victory_Bool);
+		Assert.Equal (0, Game.Script<Level_Main> ().step);
+		Assert.Single (GameObject.FindGameObjectsWithTag ("Enemy"));
+	}
+
 	[Fact]
 	public void Restart_Leads_To_The_Preparation_And_Main_Menu_To_The_Menu () {
 		Game Game = Game.At_Level (2).Do ("click FLY TO DISTANT STARS").Start_Battle ().Do ("wait 8", "key Escape", "click RESTART LEVEL");

@@ -301,6 +301,7 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 				pause = Random.Range (1f, 2f);
 				ship_type = Random.Range (lvl_count_2, Level_Count);
 		}
+		Time_Between_Spawn = 0;///the new pause counts from now///
 		Calculate_Time_Total ();
 
 	}
