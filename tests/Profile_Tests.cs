@@ -25,6 +25,16 @@ public class Profile_Tests {
 	}
 
 	[Fact]
+	public void A_Taken_Name_Or_One_With_A_Slash_Has_No_Create_Button () {
+		Game Game = Game.At_Level (3).Do ("click PROFILE", "click CREATE PROFILE", "click GUI_Profile_Ram", "type Ace");
+		Assert.DoesNotContain ("CREATE PROFILE", Game.Screen_Text ());
+		Game.Do ("type /DC");
+		Assert.DoesNotContain ("CREATE PROFILE", Game.Screen_Text ());
+		Assert.StartsWith ("3\n", Game.Saved ("Ace"));
+		Assert.Equal ("Ace", Game.Saved ("Profiles").Trim ());
+	}
+
+	[Fact]
 	public void Profiles_Are_Listed_Chosen_And_Deleted () {
 		Game Game = Game.With_Profile ("Ann").Do ("click PROFILE", "click CREATE PROFILE", "click GUI_Profile_Ram", "type Ben", "click CREATE PROFILE");
 		Game.Do ("click PROFILE", "click Ann", "click CHOOSE");

@@ -60,7 +60,7 @@ public class Save_Load_Script : MonoBehaviour {
 		if (Camera.main.GetComponent<Main_Menu>().Profile_Creation) {
 			GUI.Label(new Rect(0,0,Screen.width,GUI_Profile_Text.fontSize * 2),loc.Creating_New_Profile,MM.GUI_Level);
 			Profile_Name_Type = GUI.TextField(new Rect(Screen.width/2 - Screen.height/2,GUI_Profile_Text.fontSize * 2,Screen.height,Screen.height/7),Profile_Name_Type,11,GUI_Profile_Ram);
-			if (Profile_Name_Type != string.Empty && GUI.Button(new Rect(Screen.width/2 - Screen.width/4,Screen.height/7 * 3,Screen.width/2,Screen.height/7),loc.Create_Profile,MM.GUI_Level)) {
+			if (Profile_Name_Type != string.Empty && Profile_Name_Type.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 && !File.Exists(Application.persistentDataPath + "\\" + Profile_Name_Type) && GUI.Button(new Rect(Screen.width/2 - Screen.width/4,Screen.height/7 * 3,Screen.width/2,Screen.height/7),loc.Create_Profile,MM.GUI_Level)) {
 				using (StreamWriter outputFile = new StreamWriter(Application.persistentDataPath + "\\Current Profile")){
 					outputFile.WriteLine(Profile_Name_Type);
 					outputFile.Close();
