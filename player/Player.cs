@@ -78,10 +78,10 @@ public static class Player {
 		return null;
 	}
 
-	// A click at a point, or at the centre of the visible part of the control drawn last frame whose text or style is TEXT.
+	// A click at a point, or at the centre of the visible part of the control in view in the last frame whose text or style is TEXT.
 	static string Click (string Text, float[] Point) {
 		if (Point == null) {
-			GUI_Control Found = Engine.Controls.Find (c => c.Clickable && c.Kind != "Window" && (c.Text.Replace ("\n", "\\n") == Text || c.Style == Text));
+			GUI_Control Found = Engine.Controls.Find (c => c.Clickable && c.Kind != "Window" && (c.Text.Replace ("\n", "\\n") == Text || c.Style == Text) && c.In_View);
 			if (Found == null) {
 				Engine.Frame ();
 				return "nothing to click: " + Text + "\n";

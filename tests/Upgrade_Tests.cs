@@ -50,6 +50,9 @@ public class Upgrade_Tests {
 		Game Game = Upgrades (0);
 		Func<GUI_Control> Node = () => Engine.Controls.Find (c => c.Style == "GUI_Button[47]");
 		Assert.EndsWith ("(out of view)", Node ().ToString ());
+		Game.Do ("click GUI_Button[11]");
+		Assert.Contains ("nothing to click: GUI_Button[11]", Game.Printed);
+		Assert.False (Game.Script<Upgrade_window> ().Upgrade_Window_Active);
 		Rect Before = Node ().Rect;
 		Game.Do ("drag 40 400");
 		Assert.Equal (Before.x + 40, Node ().Rect.x);

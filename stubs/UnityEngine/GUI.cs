@@ -36,6 +36,14 @@ namespace UnityEngine {
 			return Kind == other.Kind && Style == other.Style && (by_Rect ? Rect.ToString () == other.Rect.ToString () : Order == other.Order);
 		}
 
+		// Some part of it lies in its clip: it is seen and can be clicked.
+		public bool In_View {
+			get {
+				Rect Seen = Overlap (Rect, Clip);
+				return Seen.width > 0 && Seen.height > 0;
+			}
+		}
+
 		// The part of a rect that lies in another (empty when none does).
 		public static Rect Overlap (Rect a, Rect b) {
 			float Left = Math.Max (a.x, b.x), Top = Math.Max (a.y, b.y);
@@ -44,8 +52,7 @@ namespace UnityEngine {
 
 		public override string ToString () {
 			string Line = Kind + " \"" + Text.Replace ("\n", "\\n") + "\" " + Style;
-			Rect Seen = Overlap (Rect, Clip);
-			return Line + (Texture == null ? "" : " [" + Texture + "]") + " " + Rect + (Seen.width > 0 && Seen.height > 0 ? "" : " (out of view)");
+			return Line + (Texture == null ? "" : " [" + Texture + "]") + " " + Rect + (In_View ? "" : " (out of view)");
 		}
 	}
 
