@@ -11,7 +11,7 @@ public class Pause_Control : MonoBehaviour {
 	
 	void Update () {
 		bool tr = true;
-		if (Input.GetKeyDown (KeyCode.Escape) & Camera.main.GetComponent<Main_Menu>().Fight_Active == tr) {
+		if (Input.GetKeyDown (KeyCode.Escape) & Camera.main.GetComponent<Main_Menu>().Fight_Active == tr & !Camera.main.GetComponent<Main_Menu>().Options) {
 			Calculate_Pause ();
 		}
 	}

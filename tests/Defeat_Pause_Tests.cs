@@ -48,7 +48,8 @@ public class Defeat_Pause_Tests {
 		Game.Do ("wait 3");
 		Assert.Equal (At, Enemy.transform.position);
 		Assert.Equal (Alive, Game.Script<Level_Main> ().Time_Alive);
-		Game.Do ("click OPTIONS", "click GUI_Back_Button");
+		Game.Do ("click OPTIONS", "key Escape", "wait 1", "click GUI_Back_Button");
+		Assert.Equal (At, Enemy.transform.position);
 		Assert.Contains ("Button \"RESUME\"", Game.Screen_Text ());
 		Game.Do ("click RESUME", "wait 0.5");
 		Assert.NotEqual (At, Enemy.transform.position);
