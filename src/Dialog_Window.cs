@@ -46,27 +46,27 @@ public class Dialog_Window : MonoBehaviour
     void Update()
     {
         bool TRUE = true;
-        Main_Menu Main_Menu = (Main_Menu)Camera.main.GetComponent("Main_Menu");
-		Level_Main Level = (Level_Main)Camera.main.GetComponent("Level_Main");
-        if (Dialog_Bool == TRUE | Tutorial_Window == TRUE|((Main_Menu)Camera.main.GetComponent("Main_Menu")).Statistics == TRUE)
+        Main_Menu Main_Menu = Camera.main.GetComponent<Main_Menu>();
+		Level_Main Level = Camera.main.GetComponent<Level_Main>();
+        if (Dialog_Bool == TRUE | Tutorial_Window == TRUE|Main_Menu.Statistics == TRUE)
         {
             Suzie_Animation();
         }
         Text_Height = Screen.width / 27 + Tutorial_Dialog[Tutorial_Dialog_String_Number].Length / 20 * Screen.width / 27;
         Calculate_Tutorial_Window_Position();
 
-		if (((Level_Main)Camera.main.GetComponent("Level_Main")).Level_Begin)
+		if (Level.Level_Begin)
         {
             Time_On_Level += Time.deltaTime;
         }
         Minutes = (int)(Time_On_Level/60);
         Seconds = (int)(Time_On_Level - Minutes * 60);
 
-		if (((Level_Main)Camera.main.GetComponent("Level_Main")).Level_Count <= 1)
+		if (Level.Level_Count <= 1)
         {
             Alien_Points = 0;
         }
-		if (((Level_Main)Camera.main.GetComponent("Level_Main")).Level_Count >= 2)
+		if (Level.Level_Count >= 2)
         {
             Alien_Points = 1;
         }
@@ -74,9 +74,9 @@ public class Dialog_Window : MonoBehaviour
 
     void OnGUI()
     {
-		Main_Menu Main_Menu = (Main_Menu)Camera.main.GetComponent("Main_Menu");
-		Level_Main Level = (Level_Main)Camera.main.GetComponent("Level_Main");
-		Localization Translate = (Localization)Camera.main.GetComponent("Localization");
+		Main_Menu Main_Menu = Camera.main.GetComponent<Main_Menu>();
+		Level_Main Level = Camera.main.GetComponent<Level_Main>();
+		Localization Translate = Camera.main.GetComponent<Localization>();
         GUI.depth = 0;
         
         if (Tutorial_Window)
@@ -107,14 +107,14 @@ public class Dialog_Window : MonoBehaviour
             GUI.Label(new Rect(Screen.width / 20 + Screen.width / 30, Screen.width / 20 + Screen.width / 100 + Screen.width / 6 + Screen.width / 30 * 3, Screen.width - Screen.width / 10 - Screen.width / 15, Screen.width / 30), Translate.Enemies_Killed + ":", Statistics_left);
             GUI.Label(new Rect(Screen.width / 20 + Screen.width / 30, Screen.width / 20 + Screen.width / 100 + Screen.width / 6 + Screen.width / 30 * 3, Screen.width - Screen.width / 10 - Screen.width / 15, Screen.width / 30), Enemies_Killed.ToString(), Statistics_right);
             GUI.Label(new Rect(Screen.width / 20 + Screen.width / 30, Screen.width / 20 + Screen.width / 100 + Screen.width / 6 + Screen.width / 30 * 4, Screen.width - Screen.width / 10 - Screen.width / 15, Screen.width / 30), Translate.Alien_Points + ":", Statistics_left);
-            GUI.Label(new Rect(Screen.width / 20 + Screen.width / 30, Screen.width / 20 + Screen.width / 100 + Screen.width / 6 + Screen.width / 30 * 4, Screen.width - Screen.width / 10 - Screen.width / 15, Screen.width / 30), "+" + Alien_Points.ToString() + "(" + ((Upgrade_window)Camera.main.GetComponent("Upgrade_window")).Alien_Points.ToString() + ")", Statistics_right);
+            GUI.Label(new Rect(Screen.width / 20 + Screen.width / 30, Screen.width / 20 + Screen.width / 100 + Screen.width / 6 + Screen.width / 30 * 4, Screen.width - Screen.width / 10 - Screen.width / 15, Screen.width / 30), "+" + Alien_Points.ToString() + "(" + Camera.main.GetComponent<Upgrade_window>().Alien_Points.ToString() + ")", Statistics_right);
             
             if (GUI.Button(new Rect(Screen.width / 20 + Screen.width / 30, Screen.width / 20 + Screen.width / 100 + Screen.width / 6 + Screen.width / 30 * 5, Screen.width - Screen.width / 10 - Screen.width/15, Screen.height / 7), Translate.Ok_Suzie, Dialog_Answers))
             {
                 Main_Menu.Statistics = false;
                 Main_Menu.Upgrade_Window = true;
-                ((Dialog_Window)Camera.main.GetComponent("Dialog_Window")).Time_On_Level = 0f;
-                ((Dialog_Window)Camera.main.GetComponent("Dialog_Window")).Energy_Gained = 0;
+                Time_On_Level = 0f;
+                Energy_Gained = 0;
             }
         }
         
@@ -165,7 +165,7 @@ public class Dialog_Window : MonoBehaviour
                     Main_Menu.Space_Active = true;
                     Tutorial_Dialog_String_Number = 0;
                     Tutorial = false;
-					((Level_Main)Camera.main.GetComponent("Level_Main")).Level_Count = 1;
+					Level.Level_Count = 1;
                 }
             }
         }
@@ -188,19 +188,19 @@ public class Dialog_Window : MonoBehaviour
             Tutorial_Dialog_String_Number++;
             Create_Energy();
         }
-        if (Tutorial_Dialog_String_Number == 13 & ((Main_GUI)Camera.main.GetComponent("Main_GUI")).Energy >= 1)
+        if (Tutorial_Dialog_String_Number == 13 & Camera.main.GetComponent<Main_GUI>().Energy >= 1)
         {
             Tutorial_Dialog_String_Number++;
         }
-        if (Tutorial_Dialog_String_Number == 14 & ((Main_GUI)Camera.main.GetComponent("Main_GUI")).Ready_To_Build == TRUE)
+        if (Tutorial_Dialog_String_Number == 14 & Camera.main.GetComponent<Main_GUI>().Ready_To_Build == TRUE)
         {
             Tutorial_Dialog_String_Number++;
         }
-        if (Tutorial_Dialog_String_Number == 15 & ((Main_GUI)Camera.main.GetComponent("Main_GUI")).Button_Active[12] == TRUE)
+        if (Tutorial_Dialog_String_Number == 15 & Camera.main.GetComponent<Main_GUI>().Button_Active[12] == TRUE)
         {
             Tutorial_Dialog_String_Number++;
         }
-        if (Tutorial_Dialog_String_Number == 16 & ((Level_Main)Camera.main.GetComponent("Level_Main")).Enemies_Killed == 1)
+        if (Tutorial_Dialog_String_Number == 16 & Camera.main.GetComponent<Level_Main>().Enemies_Killed == 1)
         {
             Tutorial_Dialog_String_Number++;
         }
@@ -212,7 +212,7 @@ public class Dialog_Window : MonoBehaviour
 
     void Calculate_Tutorial_Window_Position()
     {
-        Main_GUI Main_GUI = (Main_GUI)Camera.main.GetComponent("Main_GUI");
+        Main_GUI Main_GUI = Camera.main.GetComponent<Main_GUI>();
         if (Tutorial_Dialog_String_Number == 3)
         {
             Tutorial_Window_Position = new Rect(Screen.width - Screen.height / 2 - Screen.width / 40, Screen.width / 40, Screen.height/2, Screen.height/3 * 2);
@@ -281,7 +281,7 @@ public class Dialog_Window : MonoBehaviour
     void Create_Energy()
     {
         GameObject Energy_Instance = Instantiate(Energy) as GameObject;
-        Energy_Script Energy_Script = (Energy_Script)Energy_Instance.GetComponent("Energy_Script");
+        Energy_Script Energy_Script = Energy_Instance.GetComponent<Energy_Script>();
         Energy_Instance.transform.position = new Vector3(-5, Random.Range(2, -2), -3);
         Energy_Script.Energy_To_Give = 5;
         Energy_Script.Time_Now = 0;
@@ -289,7 +289,7 @@ public class Dialog_Window : MonoBehaviour
 
     public void Calculate_Dialog_Line()
     {
-		Level_Main Level = (Level_Main)Camera.main.GetComponent("Level_Main");
+		Level_Main Level = Camera.main.GetComponent<Level_Main>();
         if (Level.Level_Count == 1 & Level.Victory_Bool == false)
         {
             Tutorial_Dialog_String_Number = 19;

@@ -93,10 +93,6 @@ namespace UnityEngine {
 			return default (T);
 		}
 
-		public Component GetComponent (string type) {
-			return Components.Find (c => c.GetType ().Name == type);
-		}
-
 		public T AddComponent<T> () where T : Component, new() {
 			T c = new T ();
 			c.gameObject = this;
@@ -142,10 +138,6 @@ namespace UnityEngine {
 
 		public T GetComponent<T> () {
 			return gameObject.GetComponent<T> ();
-		}
-
-		public Component GetComponent (string type) {
-			return gameObject.GetComponent (type);
 		}
 
 		// Copies the fields as Unity copies serialized fields: arrays are copied, not shared.
