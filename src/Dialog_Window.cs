@@ -45,10 +45,9 @@ public class Dialog_Window : MonoBehaviour
     // Update is called once per frame.
     void Update()
     {
-        bool TRUE = true;
         Main_Menu Main_Menu = Camera.main.GetComponent<Main_Menu>();
 		Level_Main Level = Camera.main.GetComponent<Level_Main>();
-        if (Dialog_Bool == TRUE | Tutorial_Window == TRUE|Main_Menu.Statistics == TRUE)
+        if (Dialog_Bool == true | Tutorial_Window == true|Main_Menu.Statistics == true)
         {
             Suzie_Animation();
         }
@@ -173,7 +172,6 @@ public class Dialog_Window : MonoBehaviour
 
     void Tutorial_Small_Window(int id)
     {
-        bool TRUE = true;
         GUI.Label(new Rect((Tutorial_Window_Position.width - Screen.width / 7) / 2, -Screen.width / 40, Screen.width / 7, Screen.width / 7), string.Empty, Dialog_Suzie);
         if (GUI.Button(new Rect(Tutorial_Window_Position.width * 0.05f, Screen.width / 7 - Screen.width / 15, Tutorial_Window_Position.width * 0.9f, Tutorial_Window_Position.height - Screen.width / 7), Tutorial_Dialog[Tutorial_Dialog_String_Number], Dialog_Text_Small))
         {
@@ -192,11 +190,11 @@ public class Dialog_Window : MonoBehaviour
         {
             Tutorial_Dialog_String_Number++;
         }
-        if (Tutorial_Dialog_String_Number == 14 & Camera.main.GetComponent<Main_GUI>().Ready_To_Build == TRUE)
+        if (Tutorial_Dialog_String_Number == 14 & Camera.main.GetComponent<Main_GUI>().Ready_To_Build == true)
         {
             Tutorial_Dialog_String_Number++;
         }
-        if (Tutorial_Dialog_String_Number == 15 & Camera.main.GetComponent<Main_GUI>().Button_Active[12] == TRUE)
+        if (Tutorial_Dialog_String_Number == 15 & Camera.main.GetComponent<Main_GUI>().Button_Active[12] == true)
         {
             Tutorial_Dialog_String_Number++;
         }

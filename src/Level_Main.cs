@@ -157,7 +157,6 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 	}
 	public void Create_Enemys_Ship()
 	{
-		bool Bool_Static = true;
         Main_GUI scr = Camera.main.GetComponent<Main_GUI> ();
         Level_script scr_lvl = Level_Now.GetComponent<Level_script> ();
 		Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
@@ -166,7 +165,7 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 		{
 			Random_Level();
 		}
-		if (Enemy[ship_type].GetComponent<Enemy_parameters> ().Static == Bool_Static & !Button_Active [r]) 
+		if (Enemy[ship_type].GetComponent<Enemy_parameters> ().Static == true & !Button_Active [r]) 
 		{
 			GameObject ship = Instantiate (Enemy [ship_type]) as GameObject;
 			Enemy_parameters script_ship = ship.GetComponent<Enemy_parameters> ();
@@ -225,7 +224,6 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 	}
 	private void Calculate_Level_End()
 	{///Level_Completed///
-		bool Bool_Continue = true;
 						Level_script scr_lvl = Level_Now.GetComponent<Level_script> ();
 						Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 						Main_GUI scr = Camera.main.GetComponent<Main_GUI>();
@@ -238,9 +236,9 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 		{
 			Enemie_To_Kill = Level_Count*5+1;
 		}
-						if (Enemie_To_Kill == Enemies_Killed & scr_dial.Tutorial == false & Level_Type == 0 | scr_dial.Tutorial_Dialog_String_Number == 18 & scr_dial.Tutorial == Bool_Continue | Enemie_To_Kill == Enemies_Killed & scr_dial.Tutorial == false & Level_Type == 1 & Energy_To_Get <= scr.Energy | Enemie_To_Kill == Enemies_Killed & scr_dial.Tutorial == false & Level_Type == 2 & Hostages_To_Get <= Hostages_Total  | Energy_To_Get <= scr.Energy & scr_dial.Tutorial == false & Level_Type == 5 & Hostages_To_Get <= Hostages_Total | 
+						if (Enemie_To_Kill == Enemies_Killed & scr_dial.Tutorial == false & Level_Type == 0 | scr_dial.Tutorial_Dialog_String_Number == 18 & scr_dial.Tutorial == true | Enemie_To_Kill == Enemies_Killed & scr_dial.Tutorial == false & Level_Type == 1 & Energy_To_Get <= scr.Energy | Enemie_To_Kill == Enemies_Killed & scr_dial.Tutorial == false & Level_Type == 2 & Hostages_To_Get <= Hostages_Total  | Energy_To_Get <= scr.Energy & scr_dial.Tutorial == false & Level_Type == 5 & Hostages_To_Get <= Hostages_Total | 
 						Level_Type == 4 & Time_To_Stay_Alive <= Time_Alive | Level_Type == 3 & Boss_Health <= 0 | Level_Type == 6 & Boss_Health <= 0 & Energy_To_Get <= scr.Energy | Level_Type == 7 & Time_To_Stay_Alive <= Time_Alive & Energy_To_Get <= scr.Energy | Level_Type == 8 & Time_To_Stay_Alive <= Time_Alive & Hostages_To_Get <= Hostages_Total | Level_Type == 9 & Boss_Health <= 0 & Time_To_Stay_Alive <= Time_Alive | Level_Type == 10 & Boss_Health <= 0 & Hostages_To_Get <= Hostages_Total && step>0 |
-		scr_dial.Tutorial_Dialog_String_Number == 18 & scr_dial.Tutorial == Bool_Continue) 
+		scr_dial.Tutorial_Dialog_String_Number == 18 & scr_dial.Tutorial == true) 
 						{
 								Level_Begin = false;
 								Camera.main.GetComponent<Main_Menu> ().Fight_Active = false;

@@ -53,7 +53,6 @@ public class Main_GUI : MonoBehaviour {
 	}
 	void OnGUI()
 	{		
-		bool T = true;
 		Ship_Choise_Script S_Script = Camera.main.GetComponent<Ship_Choise_Script>();
 		Main_Menu M_M = Camera.main.GetComponent<Main_Menu>();
 		if (M_M.Fight_Active)
@@ -87,7 +86,7 @@ public class Main_GUI : MonoBehaviour {
 					}
 				}
 				
-				if (Ship[Ship_Type[i]].GetComponent<Ship_parameters>().Energy_To_Build > Energy & M_M.Fight_Active == T)
+				if (Ship[Ship_Type[i]].GetComponent<Ship_parameters>().Energy_To_Build > Energy & M_M.Fight_Active == true)
 				{
 					GUI.Button(Button_To_Build[i],string.Empty, GUI_Ship_Type[35] );
 				}
@@ -309,14 +308,13 @@ public class Main_GUI : MonoBehaviour {
 	
 	public void Calculate_Button_Active()
 	{
-		bool T = true;
 		Main_Menu M_M = Camera.main.GetComponent<Main_Menu>();
 		Level_Main Level_M = Camera.main.GetComponent<Level_Main>();
 		Pause_Control PC = Camera.main.GetComponent<Pause_Control>();
 		
 		for (int i = 0; i < 35; i++)
 		{
-			if (Button_Active[i] == T & Ready_To_Build == T & M_M.Fight_Active == T | Ready_To_Build == T & !M_M.Fight_Active  | !Ready_To_Build ||  !M_M.Fight_Active || Level_M.Victory_Bool == T || Level_M.Defeat_Bool == T)
+			if (Button_Active[i] == true & Ready_To_Build == true & M_M.Fight_Active == true | Ready_To_Build == true & !M_M.Fight_Active  | !Ready_To_Build ||  !M_M.Fight_Active || Level_M.Victory_Bool == true || Level_M.Defeat_Bool == true)
 			{
 				
 				Buttons_Active[i].renderer.enabled = false;

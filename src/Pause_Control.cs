@@ -10,16 +10,14 @@ public class Pause_Control : MonoBehaviour {
 	}
 	
 	void Update () {
-		bool tr = true;
-		if (Input.GetKeyDown (KeyCode.Escape) & Camera.main.GetComponent<Main_Menu>().Fight_Active == tr & !Camera.main.GetComponent<Main_Menu>().Options) {
+		if (Input.GetKeyDown (KeyCode.Escape) & Camera.main.GetComponent<Main_Menu>().Fight_Active == true & !Camera.main.GetComponent<Main_Menu>().Options) {
 			Calculate_Pause ();
 		}
 	}
 	
 	void OnGUI () {
-		bool tr = true;
 		Main_Menu gui_menu = Camera.main.GetComponent<Main_Menu>();
-		if (Pause == tr & !gui_menu.Options) {
+		if (Pause == true & !gui_menu.Options) {
 			Localization loc = Camera.main.GetComponent<Localization>();
 			if(GUI.Button(new Rect(0,Screen.height/7,Screen.width,Screen.height/7), loc.Resume, gui_menu.GUI_Button)) {
 				Pause = false;

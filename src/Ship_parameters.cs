@@ -102,8 +102,6 @@ public class Ship_parameters : MonoBehaviour {
 		}
 
 		void Update () {									// Checks for all parameters
-			bool t = true;
-
 			if (Boss)
 			{
 				Calculate_Main_Health_Ammo ();
@@ -124,7 +122,7 @@ public class Ship_parameters : MonoBehaviour {
 			{
 				Calculate_Shot ();
 			}
-			if (Enemy_On_Fire == t & Enemy != null & Paralized == false & Energy_Field == false & Defence_Shield == false & Mirror == false & Rescue_Ship == false)
+			if (Enemy_On_Fire == true & Enemy != null & Paralized == false & Energy_Field == false & Defence_Shield == false & Mirror == false & Rescue_Ship == false)
 			{
 				Calculate_Shot_Pause ();
 			}
@@ -179,15 +177,13 @@ public class Ship_parameters : MonoBehaviour {
 //  ===============  Shooting Functions  ============   //
 
 	public void Calculate_Shot_Pause () {								// Make shot on cooldown
-		bool Choise = true;
-
 		Time_After_Shot += Time.deltaTime;
 
 		if (Enemy == null ) {
 			Time_After_Shot = 2f;
 		}
 		
-		if (Time_After_Shot >= Shot_Pause & Enemy_On_Fire == Choise){
+		if (Time_After_Shot >= Shot_Pause & Enemy_On_Fire == true){
 			Create_Shot ();
 			Time_After_Shot = 0f;
 		}	
@@ -235,7 +231,6 @@ public class Ship_parameters : MonoBehaviour {
 
 	public GameObject FindClosestEnemy () {								// Find closest enemy for shot creation
 
-		bool t = true;
 		gos = GameObject.FindGameObjectsWithTag ("Enemy");
 		Min = Mathf.Infinity;
 
@@ -246,12 +241,12 @@ public class Ship_parameters : MonoBehaviour {
 			var Script = enemy.GetComponent<Enemy_parameters> ();
 			float distanse = enemy.transform.position.x - transform.position.x;
 				
-				if (distanse < Min & transform.position.y == enemy.transform.position.y | distanse < Min & Script.Boss == t)
+				if (distanse < Min & transform.position.y == enemy.transform.position.y | distanse < Min & Script.Boss == true)
 				{
 					Closest_Enemy = enemy;
 					Min = distanse;
 				}
-				if (distanse < Min & Boss == t) {
+				if (distanse < Min & Boss == true) {
 					Closest_Enemy = enemy;
 					Min = distanse;
 				}
@@ -262,14 +257,12 @@ public class Ship_parameters : MonoBehaviour {
 	}
 
 	public void Calculate_Shot () {										// Distance between ship and enemy
-		bool e = true;
-
 		if (Enemy != null) {
 
 			var Script = Enemy.GetComponent<Enemy_parameters> ();
 
 			if (Min >= 0f & Line == Script.Line & Boss == false & Script.Boss == false |
-				Boss == false & Script.Boss == e & Min <= 5f | Boss == e & Min <= 4f) {
+				Boss == false & Script.Boss == true & Min <= 5f | Boss == true & Min <= 4f) {
 				Enemy_On_Fire = true;
 			} else {
 				Enemy_On_Fire = false;
@@ -280,23 +273,21 @@ public class Ship_parameters : MonoBehaviour {
 //  ===============  Ship AI Functions  ============   //
 
 	private void Calculate_Ship_Move () {								// Ship movement
-		bool t = true;
-
 		Position_Plus = (int)(Screen.width / Speed);
 
 		if (Ship_Start_Position.x > gameObject.transform.position.x & Rescue_Ship == false) {
 			transform.position = Vector3.MoveTowards (transform.position, Ship_Start_Position, Time.deltaTime * Speed);
 		}
 
-		if (Rescue_Ship == t & Way_Back == false) {
+		if (Rescue_Ship == true & Way_Back == false) {
 			transform.position = Vector3.MoveTowards (transform.position, new Vector3(5, transform.position.y, -2), Time.deltaTime * Speed);
 		}
 
-		if (Rescue_Ship == t & Way_Back == t) {
+		if (Rescue_Ship == true & Way_Back == true) {
 			transform.position = Vector3.MoveTowards (transform.position, new Vector3(-6, transform.position.y, -2), Time.deltaTime * Speed);
 		}
 
-		if (Rescue_Ship == t & transform.position.x >= 5f) {
+		if (Rescue_Ship == true & transform.position.x >= 5f) {
 			if (Camera.main.GetComponent<Level_Main>().Boss_Health > 0) {
 				Hostages_On_Board ++;
 			
@@ -307,7 +298,7 @@ public class Ship_parameters : MonoBehaviour {
 			transform.rotation = Quaternion.Lerp(transform.rotation, new Quaternion(0f, 0f, 180f, 0f), Time.deltaTime * 0.1f);
 		
 		}
-		if (Rescue_Ship == t & Way_Back == t & transform.position.x <= -6f) {
+		if (Rescue_Ship == true & Way_Back == true & transform.position.x <= -6f) {
 			Camera.main.GetComponent<Level_Main>().Hostages_Total += Hostages_On_Board;
 			Destroy (this.gameObject);
 		
@@ -316,11 +307,9 @@ public class Ship_parameters : MonoBehaviour {
 
 	//  ===============  Extra Ship Functions  ============   //
 	private void Create_Energy () {										// Create energy after some time
-		bool t = true;
-
 		Time_For_Energy += Time.deltaTime;
 
-		if (Boss == t & Time_For_Energy >= 15f) {
+		if (Boss == true & Time_For_Energy >= 15f) {
 			GameObject ene = Instantiate (Energy) as GameObject;
 			Energy_Script Sc = ene.GetComponent <Energy_Script> ();
 			ene.transform.position = new Vector3 (-5, Random.Range(2, -2), -3f);
@@ -328,7 +317,7 @@ public class Ship_parameters : MonoBehaviour {
 			Time_For_Energy = 0;
 		}
 
-		if (Energy_Field == t & Time_For_Energy >= 15f) {
+		if (Energy_Field == true & Time_For_Energy >= 15f) {
 			GameObject ene = Instantiate (Energy) as GameObject;
 			Energy_Script Sc = ene.GetComponent<Energy_Script> ();
 			Vector3 ScreenPoint = Camera.main.WorldToScreenPoint (transform.localPosition);
@@ -339,8 +328,6 @@ public class Ship_parameters : MonoBehaviour {
 	}
 
 	private void Calculate_Death () {									// Explode ship
-		bool t = true;
-
 		Main_GUI Script = Camera.main.GetComponent<Main_GUI> ();
 
 		if (Health <= 0 & Mirror == false | Health <= 0 & Defence_Shield == false) {
@@ -353,7 +340,7 @@ public class Ship_parameters : MonoBehaviour {
 			Destroy (this.gameObject);
 		}
 
-		if (Shots_Got >= Shots_Max & Defence_Shield == t | Shots_Got >= Shots_Max & Mirror == t) {
+		if (Shots_Got >= Shots_Max & Defence_Shield == true | Shots_Got >= Shots_Max & Mirror == true) {
 			if (gameObject != null) {
 				Script.Button_Active [Field] = false;
 			}

@@ -69,7 +69,6 @@ public class Upgrade_window : MonoBehaviour {
 	}
 	void OnGUI()
 	{
-		bool Left = true;
 		GUI.depth = 1;
 
 		Main_Menu Menu = Camera.main.GetComponent<Main_Menu>();
@@ -82,7 +81,7 @@ public class Upgrade_window : MonoBehaviour {
 			}
 			if (!Camera.main.GetComponent<Dialog_Window>().Tutorial){GUI.BringWindowToFront(1);}
 		}
-		if (Upgrade_Window_Active == Left || Menu.Prepaire_To_Battle == Left)
+		if (Upgrade_Window_Active == true || Menu.Prepaire_To_Battle == true)
 		{
 			GUI.Window(2,Rect_Ship_Info, Ship_Information_Window, string.Empty, GUI_Upgrade_Information_Window);
 			if (!Camera.main.GetComponent<Dialog_Window>().Tutorial){GUI.BringWindowToFront(2);}
@@ -90,8 +89,6 @@ public class Upgrade_window : MonoBehaviour {
 	}
 	void Upgrade_Information_Window(int id)
 	{
-		bool Symbols_Up = true;
-
 		Ship_Choise_Script Ship_Choise = Camera.main.GetComponent<Ship_Choise_Script>();
 		Localization Local = Camera.main.GetComponent<Localization>();
 
@@ -104,14 +101,14 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			GUI.Button(new Rect(Screen.height/3*2/2-Screen.height/4,Screen.height/3*2/4*3,Screen.height/2,Screen.height/7),Local.To_Early ,GUI_Upgrade_No_Points_Button);
 		}
-		if (!Show_No_Points && !Upgrade_Done[Button_Pressed] && Upgrade_Done_Bool == Symbols_Up)
+		if (!Show_No_Points && !Upgrade_Done[Button_Pressed] && Upgrade_Done_Bool == true)
 		{
 		if(GUI.Button(new Rect(Screen.height/3*2/2-Screen.height/4,Screen.height/3*2/4*3,Screen.height/2,Screen.height/7),Local.Upgrade,GUI_Upgrade_Text_Button))
 			{
 				Calculate_Upgrade();
 			}
 		}
-		if (Show_No_Points == Symbols_Up & !Upgrade_Done[Ship_Choise.Button_Pressed])
+		if (Show_No_Points == true & !Upgrade_Done[Ship_Choise.Button_Pressed])
 		{
 			GUI.Button(new Rect(Screen.height/3*2/2-Screen.height/4,Screen.height/3*2/4*3,Screen.height/2,Screen.height/7),Local.No_Points ,GUI_Upgrade_No_Points_Button);
 		}
@@ -671,13 +668,12 @@ public class Upgrade_window : MonoBehaviour {
 
 	void Calculate_Upgrade_Tree_Information()
 	{
-		bool Done_Up = true;
 		#region MainShip
 		if (Button_Pressed == 1)
 		{
 			Upgrade_Done_Bool = true;
 		}
-		if (Button_Pressed == 2 && Upgrade_Done[1] == Done_Up)
+		if (Button_Pressed == 2 && Upgrade_Done[1] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -685,7 +681,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 3 && Upgrade_Done[2] == Done_Up)
+		if (Button_Pressed == 3 && Upgrade_Done[2] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -693,7 +689,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 4 && Upgrade_Done[2] == Done_Up)
+		if (Button_Pressed == 4 && Upgrade_Done[2] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -701,7 +697,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 5 && Upgrade_Done[2] == Done_Up)
+		if (Button_Pressed == 5 && Upgrade_Done[2] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -709,7 +705,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 6 && Upgrade_Done[3] == Done_Up)
+		if (Button_Pressed == 6 && Upgrade_Done[3] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -717,7 +713,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 7 && Upgrade_Done[4] == Done_Up)
+		if (Button_Pressed == 7 && Upgrade_Done[4] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -725,7 +721,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 8 && Upgrade_Done[5] == Done_Up)
+		if (Button_Pressed == 8 && Upgrade_Done[5] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -733,7 +729,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 9 && Upgrade_Done[6] == Done_Up)
+		if (Button_Pressed == 9 && Upgrade_Done[6] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -741,7 +737,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 10 && Upgrade_Done[7] == Done_Up)
+		if (Button_Pressed == 10 && Upgrade_Done[7] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -749,7 +745,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 11 && Upgrade_Done[8] == Done_Up)
+		if (Button_Pressed == 11 && Upgrade_Done[8] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -757,7 +753,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 12 && Upgrade_Done[9] == Done_Up)
+		if (Button_Pressed == 12 && Upgrade_Done[9] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -765,7 +761,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 13 && Upgrade_Done[10] == Done_Up)
+		if (Button_Pressed == 13 && Upgrade_Done[10] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -773,7 +769,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 14 && Upgrade_Done[11] == Done_Up)
+		if (Button_Pressed == 14 && Upgrade_Done[11] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -781,7 +777,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 15 && Upgrade_Done[12] == Done_Up)
+		if (Button_Pressed == 15 && Upgrade_Done[12] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -789,7 +785,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 16 && Upgrade_Done[12] == Done_Up)
+		if (Button_Pressed == 16 && Upgrade_Done[12] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -797,7 +793,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 17 && Upgrade_Done[13] == Done_Up)
+		if (Button_Pressed == 17 && Upgrade_Done[13] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -805,7 +801,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 18 && Upgrade_Done[13] == Done_Up)
+		if (Button_Pressed == 18 && Upgrade_Done[13] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -813,7 +809,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 19 && Upgrade_Done[14] == Done_Up)
+		if (Button_Pressed == 19 && Upgrade_Done[14] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -821,7 +817,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 20 && Upgrade_Done[14] == Done_Up)
+		if (Button_Pressed == 20 && Upgrade_Done[14] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -832,7 +828,7 @@ public class Upgrade_window : MonoBehaviour {
 		#endregion
 		#region Cells
 		#region SingleCell
-		if (Button_Pressed == 21 && Upgrade_Done[1] == Done_Up)
+		if (Button_Pressed == 21 && Upgrade_Done[1] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -840,7 +836,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 22 && Upgrade_Done[21] == Done_Up)
+		if (Button_Pressed == 22 && Upgrade_Done[21] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -848,7 +844,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 23 && Upgrade_Done[22] == Done_Up)
+		if (Button_Pressed == 23 && Upgrade_Done[22] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -856,7 +852,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 24 && Upgrade_Done[22] == Done_Up)
+		if (Button_Pressed == 24 && Upgrade_Done[22] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -864,7 +860,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 25 && Upgrade_Done[22] == Done_Up)
+		if (Button_Pressed == 25 && Upgrade_Done[22] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -872,7 +868,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 26 && Upgrade_Done[24] == Done_Up)
+		if (Button_Pressed == 26 && Upgrade_Done[24] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -880,7 +876,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 27 && Upgrade_Done[23] == Done_Up)
+		if (Button_Pressed == 27 && Upgrade_Done[23] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -888,7 +884,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 28 && Upgrade_Done[25] == Done_Up)
+		if (Button_Pressed == 28 && Upgrade_Done[25] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -896,7 +892,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 29 && Upgrade_Done[28] == Done_Up && Button_Pressed == 29 && Upgrade_Done[26] == Done_Up && Button_Pressed == 29 && Upgrade_Done[27] == Done_Up)
+		if (Button_Pressed == 29 && Upgrade_Done[28] == true && Button_Pressed == 29 && Upgrade_Done[26] == true && Button_Pressed == 29 && Upgrade_Done[27] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -904,7 +900,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 30 && Upgrade_Done[35] == Done_Up)
+		if (Button_Pressed == 30 && Upgrade_Done[35] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -912,7 +908,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 31 && Upgrade_Done[35] == Done_Up)
+		if (Button_Pressed == 31 && Upgrade_Done[35] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -920,7 +916,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 32 && Upgrade_Done[31] == Done_Up)
+		if (Button_Pressed == 32 && Upgrade_Done[31] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -928,7 +924,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 33 && Upgrade_Done[30] == Done_Up)
+		if (Button_Pressed == 33 && Upgrade_Done[30] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -938,7 +934,7 @@ public class Upgrade_window : MonoBehaviour {
 		}
 		#endregion
 		#region Freight
-		if (Button_Pressed == 34 && Upgrade_Done[1] == Done_Up)
+		if (Button_Pressed == 34 && Upgrade_Done[1] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -946,7 +942,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 35 && Upgrade_Done[34] == Done_Up)
+		if (Button_Pressed == 35 && Upgrade_Done[34] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -954,7 +950,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 36 && Upgrade_Done[35] == Done_Up)
+		if (Button_Pressed == 36 && Upgrade_Done[35] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -962,7 +958,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 37 && Upgrade_Done[36] == Done_Up)
+		if (Button_Pressed == 37 && Upgrade_Done[36] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -970,7 +966,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 38 && Upgrade_Done[32] == Done_Up && Button_Pressed == 38 && Upgrade_Done[33] == Done_Up && Button_Pressed == 38 && Upgrade_Done[37] == Done_Up)
+		if (Button_Pressed == 38 && Upgrade_Done[32] == true && Button_Pressed == 38 && Upgrade_Done[33] == true && Button_Pressed == 38 && Upgrade_Done[37] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -980,7 +976,7 @@ public class Upgrade_window : MonoBehaviour {
 		}
 		#endregion
 		#region Body
-		if (Button_Pressed == 39 && Upgrade_Done[1] == Done_Up)
+		if (Button_Pressed == 39 && Upgrade_Done[1] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -988,7 +984,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 40 && Upgrade_Done[39] == Done_Up)
+		if (Button_Pressed == 40 && Upgrade_Done[39] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -996,7 +992,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 41 && Upgrade_Done[40] == Done_Up)
+		if (Button_Pressed == 41 && Upgrade_Done[40] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -1004,7 +1000,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 42 && Upgrade_Done[40] == Done_Up)
+		if (Button_Pressed == 42 && Upgrade_Done[40] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -1012,7 +1008,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 43 && Upgrade_Done[40] == Done_Up)
+		if (Button_Pressed == 43 && Upgrade_Done[40] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -1020,7 +1016,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 44 && Upgrade_Done[42] == Done_Up)
+		if (Button_Pressed == 44 && Upgrade_Done[42] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -1028,7 +1024,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 45 && Upgrade_Done[41] == Done_Up)
+		if (Button_Pressed == 45 && Upgrade_Done[41] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -1036,7 +1032,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 46 && Upgrade_Done[43] == Done_Up)
+		if (Button_Pressed == 46 && Upgrade_Done[43] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
@@ -1044,7 +1040,7 @@ public class Upgrade_window : MonoBehaviour {
 		{
 			Upgrade_Done_Bool = false;
 		}
-		if (Button_Pressed == 47 && Upgrade_Done[44] == Done_Up && Button_Pressed == 47 && Upgrade_Done[45] == Done_Up && Button_Pressed == 47 && Upgrade_Done[46] == Done_Up)
+		if (Button_Pressed == 47 && Upgrade_Done[44] == true && Button_Pressed == 47 && Upgrade_Done[45] == true && Button_Pressed == 47 && Upgrade_Done[46] == true)
 		{
 			Upgrade_Done_Bool = true;
 		}
