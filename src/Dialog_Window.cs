@@ -210,7 +210,6 @@ public class Dialog_Window : MonoBehaviour
 
     void Calculate_Tutorial_Window_Position()
     {
-        Main_GUI Main_GUI = Camera.main.GetComponent<Main_GUI>();
         if (Tutorial_Dialog_String_Number == 3)
         {
             Tutorial_Window_Position = new Rect(Screen.width - Screen.height / 2 - Screen.width / 40, Screen.width / 40, Screen.height/2, Screen.height/3 * 2);

@@ -112,8 +112,6 @@ public class Enemy_parameters : MonoBehaviour {
 	public void Create_Shot(){
 		GameObject Point = Instantiate(Shot_Type) as GameObject;
 		Ammunition_Parameters_Enemy Ammo = Point.GetComponent<Ammunition_Parameters_Enemy>();
-		Ship_parameters Enemy_parameters = Enemy.GetComponent<Ship_parameters>();
-
 		
 		if (Boss==true){Point.transform.position = new Vector3(gameObject.transform.position.x, Enemy.transform.position.y, -2);}
 		if (Boss==false){Point.transform.position =gameObject.transform.position;}
@@ -177,7 +175,6 @@ public class Enemy_parameters : MonoBehaviour {
 	public void Create_Energy_Block (){
 		GameObject EnergyObj = Instantiate(Energy) as GameObject;
 		Energy_Script EnergyBlock = EnergyObj.GetComponent<Energy_Script>();
-		Vector3 player = transform.localPosition;
 		if (Boss==false){
 			EnergyObj.transform.position = new Vector3(transform.position.x, transform.position.y, -3);
 		}
@@ -223,7 +220,7 @@ public class Enemy_parameters : MonoBehaviour {
 	}
 
 	void Calculate_Ship_Visual_Distruction (){
-		Destruction_Percent = (float)(Health/ (float)Health_Max);
+		Destruction_Percent = Health/ (float)Health_Max;
 		if (Destruction_Percent >=0.76f){
 			GetComponent <SpriteRenderer>().sprite = Ship_Icons_2[0];	
 		}

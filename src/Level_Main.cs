@@ -143,7 +143,6 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 	}
 	public void Calculate_Shot_Pause()
 	{///set up random pause///
-						Level_script scr_lvl = Level_Now.GetComponent<Level_script> ();
 	Time_Between_Spawn += Time.deltaTime;
 	if (Time_Between_Spawn>=pause) 
 	{
@@ -158,7 +157,6 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 	public void Create_Enemys_Ship()
 	{
         Main_GUI scr = Camera.main.GetComponent<Main_GUI> ();
-        Level_script scr_lvl = Level_Now.GetComponent<Level_script> ();
 		Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 		int r = Random.Range (0, 34);
 		if (scr_dial.Tutorial == false) 
@@ -193,7 +191,6 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 	}	
 	public void Create_Boss_Ship()
 	{
-			Level_script scr_lvl = Level_Now.GetComponent<Level_script> ();
 			GameObject ship = Instantiate (Mother_Ship_Boss) as GameObject;
 		if (Level_Type == 3 | Level_Type == 6 | Level_Type == 9 | Level_Type == 10) 
 		{
@@ -224,10 +221,8 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 	}
 	private void Calculate_Level_End()
 	{///Level_Completed///
-						Level_script scr_lvl = Level_Now.GetComponent<Level_script> ();
 						Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 						Main_GUI scr = Camera.main.GetComponent<Main_GUI>();
-						Main_Menu menu = Camera.main.GetComponent<Main_Menu> ();
 		if (Camera.main.GetComponent<Dialog_Window> ().Tutorial == true) 
 		{
 			Enemie_To_Kill = 1;
@@ -269,16 +264,15 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 	}
 	private void Create_Victory()
 	{///Create victory window///
-		GameObject ship = Instantiate (Victory) as GameObject; 
+		Instantiate (Victory);
 	}
 	private void Create_Defeat()
 	{///Create defeat window///
-		GameObject ship = Instantiate (Defeat) as GameObject; 
+		Instantiate (Defeat);
 	}
 		///Generate random levels///
 	public void Random_Level()
 	{
-						Level_script scr_lvl = Level_Now.GetComponent<Level_script> ();
 		first_grenze = (int)(Level_Count * 5 * 0.33f);
 		second_grenze = (int)(Level_Count * 5 * 0.66f);
 		lvl_count_1 = (int)(Level_Count * 0.25f);

@@ -310,7 +310,6 @@ public class Main_GUI : MonoBehaviour {
 	{
 		Main_Menu M_M = Camera.main.GetComponent<Main_Menu>();
 		Level_Main Level_M = Camera.main.GetComponent<Level_Main>();
-		Pause_Control PC = Camera.main.GetComponent<Pause_Control>();
 		
 		for (int i = 0; i < 35; i++)
 		{

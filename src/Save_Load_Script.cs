@@ -47,7 +47,7 @@ public class Save_Load_Script : MonoBehaviour {
 			mm.Language_Choise = true;
 		} else {
 			mm.Main_Menu_Active = true;
-			Camera.main.GetComponent<Save_Load_Script>().Load();
+			Load();
 		}
 		Calculate_Lines_Profile ();
 	}
@@ -185,7 +185,6 @@ public class Save_Load_Script : MonoBehaviour {
 	}
 	public void Save(){
 		Level_Main lm = Camera.main.GetComponent<Level_Main>();
-		Main_GUI mg = Camera.main.GetComponent<Main_GUI>();
 		Ship_Choise_Script mc = Camera.main.GetComponent<Ship_Choise_Script>();
 		Upgrade_window Up = Camera.main.GetComponent<Upgrade_window>();
 		Localization loc = Camera.main.GetComponent<Localization>();
@@ -214,7 +213,6 @@ public class Save_Load_Script : MonoBehaviour {
 	
 	public void Load(){
 		Level_Main lm = Camera.main.GetComponent<Level_Main>();
-		Main_GUI mg = Camera.main.GetComponent<Main_GUI>();
 		Ship_Choise_Script mc = Camera.main.GetComponent<Ship_Choise_Script>();
 		Upgrade_window Up = Camera.main.GetComponent<Upgrade_window>();
 		Localization loc = Camera.main.GetComponent<Localization>();
@@ -247,7 +245,6 @@ public class Save_Load_Script : MonoBehaviour {
 	void Load_Start_Settings(){
 
 		Level_Main lm = Camera.main.GetComponent<Level_Main>();
-		Main_GUI mg = Camera.main.GetComponent<Main_GUI>();
 		Ship_Choise_Script mc = Camera.main.GetComponent<Ship_Choise_Script>();
 		Upgrade_window Up = Camera.main.GetComponent<Upgrade_window>();
 

@@ -114,7 +114,6 @@ public class Ship_parameters : MonoBehaviour {
 				gos = new GameObject[0];
 			}
 
-			Main_GUI Script = Camera.main.GetComponent<Main_GUI> ();
 			if (Boss == false & Paralized == false) {
 				Calculate_Ship_Move ();
 			}
@@ -192,7 +191,6 @@ public class Ship_parameters : MonoBehaviour {
 	public void Create_Shot () {										// Create shot
 			GameObject shot = Instantiate (Shot_Type) as GameObject;
 			var Scrip = shot.GetComponent<Ammunition_Parameters> ();
-			var Script = Enemy.GetComponent<Enemy_parameters> ();
 
 			if (Boss) {
 				shot.transform.position = new Vector3 (gameObject.transform.position.x, Enemy.transform.position.y, -2f) ;
@@ -320,7 +318,6 @@ public class Ship_parameters : MonoBehaviour {
 		if (Energy_Field == true & Time_For_Energy >= 15f) {
 			GameObject ene = Instantiate (Energy) as GameObject;
 			Energy_Script Sc = ene.GetComponent<Energy_Script> ();
-			Vector3 ScreenPoint = Camera.main.WorldToScreenPoint (transform.localPosition);
 			ene.transform.position = gameObject.transform.position;
 			Sc.Energy_To_Give = Energy_To_Build;
 			Time_For_Energy = 0;
@@ -335,8 +332,6 @@ public class Ship_parameters : MonoBehaviour {
 				Script.Button_Active [Field] = false;
 			}
 			Create_Explosion ();
-			GameObject thingToDestroy = this.gameObject;
-			thingToDestroy = null;
 			Destroy (this.gameObject);
 		}
 
@@ -344,8 +339,6 @@ public class Ship_parameters : MonoBehaviour {
 			if (gameObject != null) {
 				Script.Button_Active [Field] = false;
 			}
-			GameObject thingToDestroy = this.gameObject;
-			thingToDestroy = null;
 			Destroy (this.gameObject);
 		}
 
@@ -353,10 +346,10 @@ public class Ship_parameters : MonoBehaviour {
 
 	private void Calculate_Ship_Visual_Distruction () {
 		if (Mirror == false & Defence_Shield == false) {
-			Destruction_Percent = (float) Health / (float) Health_Max;
+			Destruction_Percent = (float) Health / Health_Max;
 		} 
 		else {
-			Destruction_Percent = (float) Shots_Got  / (float) Shots_Max;
+			Destruction_Percent = (float) Shots_Got  / Shots_Max;
 		}
 		if (Mirror == false & Defence_Shield == false) {
 			if (Destruction_Percent >= 0.76f) {

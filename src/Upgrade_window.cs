@@ -127,7 +127,6 @@ public class Upgrade_window : MonoBehaviour {
 	{
 		Main_Menu Menu = Camera.main.GetComponent<Main_Menu>();
 
-		Upgrade_window Upgrade_Menu = Camera.main.GetComponent<Upgrade_window>();
 		Ship_Choise_Script Ship_Choise = Camera.main.GetComponent<Ship_Choise_Script>();
 		Save_Load_Script Save = Camera.main.GetComponent<Save_Load_Script>();
 		Localization Local = Camera.main.GetComponent<Localization>();
@@ -539,8 +538,6 @@ public class Upgrade_window : MonoBehaviour {
 	}
 	public void Calculate_Button_Texture()
 	{
-		Main_GUI GUI = Camera.main.GetComponent<Main_GUI>();
-		Main_Menu Menu = Camera.main.GetComponent<Main_Menu>();
 		for(int i=0;i<50;i++)
 		{
 			if (Upgrade_Done[i])
@@ -555,7 +552,6 @@ public class Upgrade_window : MonoBehaviour {
 	}
 	void Calculate_Upgrade()
 	{
-		Ship_Choise_Script Ship = Camera.main.GetComponent<Ship_Choise_Script>();
 		if (Alien_Points >= 1)
 		{
 			Alien_Points -= 1;

@@ -252,11 +252,5 @@ namespace UnityEngine {
 				return Main_Object == null ? null : Main_Object.GetComponent<Camera> ();
 			}
 		}
-
-		// An orthographic view of 50 units of height, centred on the origin.
-		public Vector3 WorldToScreenPoint (Vector3 position) {
-			float Scale = Screen.height / 50f;
-			return new Vector3 (Screen.width / 2 + position.x * Scale, Screen.height / 2 + position.y * Scale, position.z);
-		}
 	}
 }
