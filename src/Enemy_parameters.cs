@@ -152,9 +152,9 @@ public class Enemy_parameters : MonoBehaviour {
 	public void Calculate_Shot (){
 		if (Enemy != null){
 			
-			Ship_parameters Enemy_parameters = Enemy.GetComponent<Ship_parameters>(); 
+			Ship_parameters Player_Ship = Enemy.GetComponent<Ship_parameters>(); 
 
-			if ((Min>=0 && Line == Enemy_parameters.Line && Boss ==false && Enemy_parameters.Boss == false)||(Boss==false && Enemy_parameters.Boss == true && Min<=4) || (Boss == true && Min <= 4)){
+			if ((Min>=0 && Line == Player_Ship.Line && Boss ==false && Player_Ship.Boss == false)||(Boss==false && Player_Ship.Boss == true && Min<=4) || (Boss == true && Min <= 4)){
 				Enemy_On_Fire = true;
 			}
 			else {

@@ -99,7 +99,7 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 		{
 			if ((Camera.main.GetComponent<Dialog_Window> ().Tutorial == false) || (Camera.main.GetComponent<Dialog_Window> ().Tutorial_Dialog_String_Number == 16)) 
 			{
-				Calculate_Shot_Pause ();	
+				Calculate_Spawn_Pause ();	
 			}
 			if (Camera.main.GetComponent<Dialog_Window> ().Tutorial == false && boss == 0 & main_ship == 0) 
 			{
@@ -141,7 +141,7 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 	{
 
 	}
-	public void Calculate_Shot_Pause()
+	public void Calculate_Spawn_Pause()
 	{///set up random pause///
 	Time_Between_Spawn += Time.deltaTime;
 	if (Time_Between_Spawn>=pause) 

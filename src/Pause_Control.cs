@@ -30,7 +30,7 @@ public class Pause_Control : MonoBehaviour {
 				Reset_Parameters();
 			}
 			if(GUI.Button(new Rect(0,Screen.height/7*4,Screen.width,Screen.height/7), loc.To_Main_Menu, gui_menu.GUI_Button)) {
-				Reset_Parameters_2();
+				Reset_Parameters_To_Main_Menu();
 			}
 		}
 	}
@@ -180,7 +180,7 @@ public class Pause_Control : MonoBehaviour {
 		Pause = false;
 	}
 	
-	void Reset_Parameters_2 ()
+	void Reset_Parameters_To_Main_Menu ()
 	{
 		Camera.main.GetComponent<Level_Main>().Level_Begin = false;
 		Camera.main.GetComponent<Main_Menu>().Fight_Active = false;

@@ -190,7 +190,7 @@ public class Ship_parameters : MonoBehaviour {
 
 	public void Create_Shot () {										// Create shot
 			GameObject shot = Instantiate (Shot_Type) as GameObject;
-			var Scrip = shot.GetComponent<Ammunition_Parameters> ();
+			var Ammo = shot.GetComponent<Ammunition_Parameters> ();
 
 			if (Boss) {
 				shot.transform.position = new Vector3 (gameObject.transform.position.x, Enemy.transform.position.y, -2f) ;
@@ -198,10 +198,10 @@ public class Ship_parameters : MonoBehaviour {
 			if (Boss == false) {
 				shot.transform.position = gameObject.transform.position;
 			}
-			Scrip.Ammo_Power = Attack;
-			Scrip.Line = Line;
-			Scrip.Enemy = Enemy;
-			Scrip.Paralize_Time = Attack;
+			Ammo.Ammo_Power = Attack;
+			Ammo.Line = Line;
+			Ammo.Enemy = Enemy;
+			Ammo.Paralize_Time = Attack;
 	}
 
 	public void Line_Calculation () {									// Calculations for line

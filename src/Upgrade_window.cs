@@ -567,13 +567,13 @@ public class Upgrade_window : MonoBehaviour {
 	void Upgrade()
 	{
 		Ship_Choise_Script Ship = Camera.main.GetComponent<Ship_Choise_Script>();
-		Main_GUI GUI = Camera.main.GetComponent<Main_GUI>();
+		Main_GUI MAIN_GUI = Camera.main.GetComponent<Main_GUI>();
 		Level_Main Level_M = Camera.main.GetComponent<Level_Main>();
 		if (Button_Pressed == 1)
 		{
 			Ship.Ships_Total += 1;
 			Ship.Ship_To_Choose_Type[Ship.Ships_Total-1] = 1;
-			GUI.Ship_Type[0] = 1;
+			MAIN_GUI.Ship_Type[0] = 1;
 			Ship.Cells_Total += 1;
 		}
 		for(int i=2; i<34;i++)
