@@ -16,11 +16,11 @@ public class Main_Menu : MonoBehaviour {
 	public GameObject Planet;
 	// Use this for initialization
 	void Start () {
+		Screen.SetResolution(1280,720,false);
 		GUI_Title.fontSize = Mathf.RoundToInt(Screen.height / 2 / 2.5f);
 		GUI_Level.fontSize = Mathf.RoundToInt(Screen.height / 2 / 4.5f);
 		Button_height = (Screen.height - Screen.height / 2)/5;
 		GUI_Button.fontSize = Mathf.RoundToInt(Button_height);
-		Screen.SetResolution(1280,720,false);
 	}
 	
 	// Update is called once per frame
