@@ -89,7 +89,6 @@ public class Upgrade_window : MonoBehaviour {
 	}
 	void Upgrade_Information_Window(int id)
 	{
-		Ship_Choise_Script Ship_Choise = Camera.main.GetComponent<Ship_Choise_Script>();
 		Localization Local = Camera.main.GetComponent<Localization>();
 
 		if (GUI.Button(new Rect(Screen.height/3*2/2-Screen.height/4,0,Screen.height/2,Screen.height/3*2/4*3),Update_Text,GUI_Upgrade_Text))
@@ -108,7 +107,7 @@ public class Upgrade_window : MonoBehaviour {
 				Calculate_Upgrade();
 			}
 		}
-		if (Show_No_Points == true & !Upgrade_Done[Ship_Choise.Button_Pressed])
+		if (Show_No_Points == true & !Upgrade_Done[Button_Pressed])
 		{
 			GUI.Button(new Rect(Screen.height/3*2/2-Screen.height/4,Screen.height/3*2/4*3,Screen.height/2,Screen.height/7),Local.No_Points ,GUI_Upgrade_No_Points_Button);
 		}
