@@ -221,13 +221,13 @@ public class Enemy_parameters : MonoBehaviour {
 
 	void Calculate_Ship_Visual_Distruction (){
 		Destruction_Percent = Health/ (float)Health_Max;
-		if (Destruction_Percent >=0.76f){
+		if (Destruction_Percent >0.75f){
 			GetComponent <SpriteRenderer>().sprite = Ship_Icons_2[0];	
 		}
-		if (Destruction_Percent >=0.51f && Destruction_Percent <=0.75f){
+		if (Destruction_Percent >0.5f && Destruction_Percent <=0.75f){
 			GetComponent <SpriteRenderer>().sprite = Ship_Icons_2[1];			
 		}
-		if (Destruction_Percent >=0.26f && Destruction_Percent <=0.5f){
+		if (Destruction_Percent >0.25f && Destruction_Percent <=0.5f){
 			GetComponent <SpriteRenderer>().sprite = Ship_Icons_2[2];			
 		}
 		if (Destruction_Percent >=0.00f && Destruction_Percent <=0.25f){

@@ -352,13 +352,13 @@ public class Ship_parameters : MonoBehaviour {
 			Destruction_Percent = (float) Shots_Got  / Shots_Max;
 		}
 		if (Mirror == false & Defence_Shield == false) {
-			if (Destruction_Percent >= 0.76f) {
+			if (Destruction_Percent > 0.75f) {
 					GetComponent <SpriteRenderer>().sprite = Ship_Icons_2 [0];
 			}
-			if (Destruction_Percent >= 0.51f & Destruction_Percent <= 0.75f) {
+			if (Destruction_Percent > 0.5f & Destruction_Percent <= 0.75f) {
 					GetComponent <SpriteRenderer>().sprite = Ship_Icons_2 [1];
 			}
-			if (Destruction_Percent >= 0.26f & Destruction_Percent <= 0.5f) {
+			if (Destruction_Percent > 0.25f & Destruction_Percent <= 0.5f) {
 					GetComponent <SpriteRenderer>().sprite = Ship_Icons_2 [2];
 			}
 			if (Destruction_Percent >= 0f & Destruction_Percent <= 0.25f) {
@@ -366,13 +366,13 @@ public class Ship_parameters : MonoBehaviour {
 			}
 		} 
 		else {
-			if (Destruction_Percent >= 0.76f) {
+			if (Destruction_Percent > 0.75f) {
 				GetComponent <SpriteRenderer>().sprite = Ship_Icons_2 [3];
 			}
-			if (Destruction_Percent >= 0.51f & Destruction_Percent <= 0.75f) {
+			if (Destruction_Percent > 0.5f & Destruction_Percent <= 0.75f) {
 					GetComponent <SpriteRenderer>().sprite = Ship_Icons_2 [2];
 			}
-			if (Destruction_Percent >= 0.26f & Destruction_Percent <= 0.5f) {
+			if (Destruction_Percent > 0.25f & Destruction_Percent <= 0.5f) {
 					GetComponent <SpriteRenderer>().sprite = Ship_Icons_2 [1];
 			}
 			if (Destruction_Percent >= 0f & Destruction_Percent <= 0.25f) {
