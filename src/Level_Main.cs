@@ -369,6 +369,6 @@ Dialog_Window scr_dial = Camera.main.GetComponent<Dialog_Window> ();
 	{///Calculate_Goals///
 		Time_To_Stay_Alive = Level_Count * 20;
 		Energy_To_Get = Level_Count * 10;
-		Hostages_To_Get = Mathf.RoundToInt(Level_Count/2);
+		Hostages_To_Get = Mathf.RoundToInt(Level_Count/2f);
 	}
 }

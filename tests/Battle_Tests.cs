@@ -8,7 +8,7 @@ public class Battle_Tests {
 	[Theory]
 	[InlineData (1, "ENEMYS HELTH:15\\nENEMIES: 0/6\"")]
 	[InlineData (2, "ENEMYS HELTH:30\\nENEMIES: 0/11\\nENERGY TO GET: 5/20\"")]
-	[InlineData (3, "ENEMYS HELTH:45\\nENEMIES: 0/16\\nHOSTAGES: 0/1\"")]
+	[InlineData (3, "ENEMYS HELTH:45\\nENEMIES: 0/16\\nHOSTAGES: 0/2\"")]
 	[InlineData (4, "ENEMYS HELTH:420\"")]
 	[InlineData (5, "ENEMYS HELTH:75\\nSTAY ALIVE: 0/100\"")]
 	public void The_Top_Bar_Shows_Both_Main_Ships_And_The_Level_Goal (int Level, string Goal) {
@@ -209,7 +209,7 @@ public class Battle_Tests {
 	[InlineData (1, 5, 5, 0, 0, false, false)]
 	[InlineData (2, 11, 20, 0, 0, true, false)]
 	[InlineData (2, 11, 19, 0, 0, false, true)]
-	[InlineData (3, 16, 5, 1, 0, true, false)]
+	[InlineData (3, 16, 5, 2, 0, true, false)]
 	[InlineData (3, 16, 5, 0, 0, false, true)]
 	[InlineData (4, 0, 5, 0, 0, false, false)]
 	[InlineData (5, 0, 5, 0, 99, false, false)]
@@ -249,6 +249,6 @@ public class Battle_Tests {
 		Game Game = Game.At_Level (3, 1).Do ("click FLY TO DISTANT STARS", "click GUI_Upgrade_Button", "click GUI_Button[1]", "click UPGRADE", "click GUI_Back_Button");
 		Game.Start_Battle ().Fight (200);
 		Assert.True (Game.Script<Level_Main> ().Victory_Bool);
-		Assert.True (Game.Script<Level_Main> ().Hostages_Total >= 1);
+		Assert.True (Game.Script<Level_Main> ().Hostages_Total >= 2);
 	}
 }
